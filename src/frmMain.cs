@@ -310,6 +310,7 @@ namespace SpectrumMonitor
             // tick.
             _tcpClient = new(txtACUIP.Text, 4001);
             _stream = _tcpClient.GetStream();
+            _tcpClient.ReceiveTimeout = _communicationTimeOut;
             tmrRequest.Interval = (int)nudACUTimerInterval.Value;
             tmrRequest.Enabled = true;
         }
@@ -340,9 +341,10 @@ namespace SpectrumMonitor
                 if(Directory.Exists(path))
                 {
                     // The three file names are fixed, so each save overwrites the previous images.
-                    Helper.SaveAreaAsImage(splitContainer1.Panel1.Bounds, path + "\\Antenna.jpg");
-                    Helper.SaveAreaAsImage(splitContainer1.Panel2.Bounds, path + "\\Spectrum.jpg");
-                    Helper.SaveAreaAsImage(pnlACUData.Bounds, path + "\\ACU.jpg");
+                    // Bounds are relative to the parent, and the screen copy needs screen coordinates.
+                    Helper.SaveAreaAsImage(splitContainer1.RectangleToScreen(splitContainer1.Panel1.Bounds), path + "\\Antenna.jpg");
+                    Helper.SaveAreaAsImage(splitContainer1.RectangleToScreen(splitContainer1.Panel2.Bounds), path + "\\Spectrum.jpg");
+                    Helper.SaveAreaAsImage(RectangleToScreen(pnlACUData.Bounds), path + "\\ACU.jpg");
                 }
                 else
                 {
@@ -370,6 +372,7 @@ namespace SpectrumMonitor
 
         private void btnSaveImageTimerStart_Click(object sender, EventArgs e)
         {
+            tmrSaveImage.Interval = (int)nudSaveImageTimerInterval.Value;
             tmrSaveImage.Enabled = true;
             txtConsole.Text = "Image saving process started. Target Folder:" + txtWebServerImagePath.Text;
         }
