@@ -69,8 +69,9 @@ namespace Devices
             {
                 HttpListenerContext context = http.GetContext();
                 string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "www", context.Request.Url.AbsolutePath.TrimStart('/'));
-                context.Response.StatusCode = File.Exists(file) ? 200 : 404;
-                if (File.Exists(file))
+                bool found = File.Exists(file);
+                context.Response.StatusCode = found ? 200 : 404;
+                if (found)
                 {
                     byte[] page = File.ReadAllBytes(file);
                     context.Response.ContentType = "text/html";
