@@ -664,6 +664,7 @@ namespace SpectrumMonitor
             Text = "Spectrum Monitor";
             WindowState = FormWindowState.Maximized;
             Load += frmMain_Load;
+            FormClosing += frmMain_FormClosing;
             ((System.ComponentModel.ISupportInitialize)pictureBox1).EndInit();
             splitContainer1.Panel1.ResumeLayout(false);
             splitContainer1.Panel2.ResumeLayout(false);

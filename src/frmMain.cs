@@ -141,6 +141,8 @@ namespace SpectrumMonitor
             {
                 try
                 {
+                    // A capture started before, stopped or not, ends here with its grabbing thread.
+                    capture?.Dispose();
                     capture = new VideoCapture("rtsp://admin:CAMERA_PASSWORD@" + txtCameraIP.Text + ":554");
                     capture.ImageGrabbed += CurrentDevice_ImageGrabbed;
                     capture.SetCaptureProperty(CapProp.Fps, 0);
@@ -159,15 +161,22 @@ namespace SpectrumMonitor
 
         private void CurrentDevice_ImageGrabbed(object? sender, EventArgs e)
         {
+            // Raised on the capture's thread, so the controls are changed on the UI thread.
             try
             {
-                Mat mat = new(pictureBox1.Size, DepthType.Cv8U, 3);
+                using Mat mat = new(pictureBox1.Size, DepthType.Cv8U, 3);
                 capture.Retrieve(mat, 0);
-                pictureBox1.Image = mat.ToBitmap();
+                Bitmap frame = mat.ToBitmap();
+                BeginInvoke(new Action(() =>
+                {
+                    Image previous = pictureBox1.Image;
+                    pictureBox1.Image = frame;
+                    previous?.Dispose();
+                }));
             }
             catch (Exception ex)
             {
-                WriteMessage(ex.Message.ToString());
+                BeginInvoke(new Action(() => WriteMessage(ex.Message.ToString())));
             }
         }
 
@@ -179,7 +188,8 @@ namespace SpectrumMonitor
         private void btnStopCapturing_Click(object sender, EventArgs e)
         {
             capture?.Stop();
-            pictureBox1.Image = null;
+            // Queued behind the frames that the capture handed on before it stopped.
+            BeginInvoke(new Action(() => pictureBox1.Image = null));
         }
 
         private bool IpExists(string ip)
@@ -220,6 +230,12 @@ namespace SpectrumMonitor
             txtACUIP.Text = IniFile.GetValue("SETTINGS", "ACUIP");
             StartCapturing();
             LoadSpectrum();
+        }
+
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // The capture's thread hands its frames to this form, so it ends before the form does.
+            capture?.Dispose();
         }
 
         private void btnSaveSettings_Click(object sender, EventArgs e)

@@ -3,8 +3,11 @@ using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using CefSharp.WinForms;
+using Emgu.CV;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -117,9 +120,23 @@ namespace SpectrumMonitor.Tests
             Pump(() => picture.Image != first);
             Assert.NotNull(picture.Image);
             Assert.NotSame(first, picture.Image);
+            // A frame is released once the next one shows.
+            Assert.Throws<ArgumentException>(() => first.Width);
+            // Frames come on the capture's thread, and reach the picture only through the form's messages.
+            Image shown = picture.Image;
+            Thread.Sleep(500);
+            Assert.Same(shown, picture.Image);
+
+            // Start again ends the capture started before.
+            VideoCapture earlier = Field<VideoCapture>("capture");
+            Find<Button>("btnStart").PerformClick();
+            int grabbed = 0;
+            earlier.ImageGrabbed += (sender, e) => grabbed++;
+            Pump(() => false, 500);
+            Assert.Equal(0, grabbed);
 
             Find<Button>("btnStopCapturing").PerformClick();
-            Thread.Sleep(300);
+            Pump(() => false, 500);
             Assert.Null(picture.Image);
         }
 

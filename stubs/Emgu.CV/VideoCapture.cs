@@ -23,24 +23,32 @@ namespace Emgu.CV.CvEnum
 
 namespace Emgu.CV
 {
-    public class Mat
+    public class Mat : IDisposable
     {
         internal Bitmap? Bitmap;
 
         public Mat(Size size, DepthType depthType, int channels)
         {
         }
+
+        public void Dispose()
+        {
+            Bitmap?.Dispose();
+        }
     }
 
     public static class BitmapExtension
     {
-        public static Bitmap? ToBitmap(this Mat mat)
+        /// <summary>
+        /// Returns a copy, which outlives the Mat.
+        /// </summary>
+        public static Bitmap ToBitmap(this Mat mat)
         {
-            return mat.Bitmap;
+            return new Bitmap(mat.Bitmap);
         }
     }
 
-    public class VideoCapture
+    public class VideoCapture : IDisposable
     {
         private readonly string _address;
         private Size _frameSize = new(640, 480);
@@ -89,6 +97,11 @@ namespace Emgu.CV
         {
             _running = false;
             _thread?.Join();
+        }
+
+        public void Dispose()
+        {
+            Stop();
         }
 
         public bool Retrieve(Mat image, int channel)
