@@ -196,11 +196,17 @@ namespace SpectrumMonitor
         {
             Ping x = new();
             const int timeout = 500;
-            // Any status other than Success, a timeout included, counts as unreachable; this
-            // blocks for up to 500 ms.
-            PingReply reply = x.Send(ip, timeout);
-            if (reply.Status == IPStatus.Success)
-                return true;
+            // Any status other than Success, a timeout included, counts as unreachable, and so
+            // does an address that cannot be resolved; this blocks for up to 500 ms.
+            try
+            {
+                PingReply reply = x.Send(ip, timeout);
+                if (reply.Status == IPStatus.Success)
+                    return true;
+            }
+            catch (Exception)
+            {
+            }
             return false;
         }
 

@@ -94,18 +94,21 @@ namespace SpectrumMonitor.Tests
             IniFile ini = new();
             try
             {
-                // Each a name of this machine; the camera and spectrum addresses are pinged at load.
+                // The camera and spectrum addresses are pinged at load: a name of this machine, and
+                // one that resolves to nothing without asking a name server.
                 ini.IniWriteValue("SETTINGS", "CameraIP", "localhost");
-                ini.IniWriteValue("SETTINGS", "SpectrumIP", "127.0.0.1");
+                ini.IniWriteValue("SETTINGS", "SpectrumIP", "not an address");
                 ini.IniWriteValue("SETTINGS", "ACUIP", "::1");
                 Open();
                 Assert.Equal("localhost", Find<TextBox>("txtCameraIP").Text);
-                Assert.Equal("127.0.0.1", Find<TextBox>("txtSpectrumIP").Text);
+                Assert.Equal("not an address", Find<TextBox>("txtSpectrumIP").Text);
                 Assert.Equal("::1", Find<TextBox>("txtACUIP").Text);
+                Assert.Equal("Spectrum ip error." + Environment.NewLine, Find<TextBox>("txtConsole").Text);
             }
             finally
             {
                 ini.IniWriteValue("SETTINGS", "CameraIP", "127.0.0.1");
+                ini.IniWriteValue("SETTINGS", "SpectrumIP", "127.0.0.1");
                 ini.IniWriteValue("SETTINGS", "ACUIP", "127.0.0.1");
             }
         }
