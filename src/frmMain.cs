@@ -328,13 +328,23 @@ namespace SpectrumMonitor
 
         private void btnStartACU_Click(object sender, EventArgs e)
         {
-            // The constructor connects immediately, so the stream exists before the timer's first
-            // tick.
-            _tcpClient = new(txtACUIP.Text, 4001);
-            _stream = _tcpClient.GetStream();
-            _tcpClient.ReceiveTimeout = _communicationTimeOut;
-            tmrRequest.Interval = (int)nudACUTimerInterval.Value;
-            tmrRequest.Enabled = true;
+            try
+            {
+                // A connection from an earlier Start is closed first.
+                _tcpClient?.Close();
+                _stream?.Close();
+                // The constructor connects immediately, so the stream exists before the timer's
+                // first tick.
+                _tcpClient = new(txtACUIP.Text, 4001);
+                _stream = _tcpClient.GetStream();
+                _tcpClient.ReceiveTimeout = _communicationTimeOut;
+                tmrRequest.Interval = (int)nudACUTimerInterval.Value;
+                tmrRequest.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                WriteMessage(ex.ToString());
+            }
         }
 
         private void tmrRequest_Tick(object sender, EventArgs e)

@@ -245,6 +245,23 @@ namespace SpectrumMonitor.Tests
         }
 
         [Fact]
+        public void Acu_AnAbsentOrSilentAcuIsReportedWithoutHoldingTheProgram()
+        {
+            Open();
+            Find<Button>("btnStartACU").PerformClick();
+            Assert.Contains("SocketException", Find<TextBox>("txtConsole").Text);
+            Assert.False(Field<System.Windows.Forms.Timer>("tmrRequest").Enabled);
+
+            StartDevices();
+            // The stand-in answers one client at a time, so the program's connection waits unanswered.
+            using TcpClient other = new("127.0.0.1", 4001);
+            Find<Button>("btnStartACU").PerformClick();
+            Task<byte[]> reply = Task.Run(() => _form!.Request(Field<byte[]>("_status")));
+            Assert.True(reply.Wait(3000));
+            Assert.Equal("ERRROR", Encoding.ASCII.GetString(reply.Result));
+        }
+
+        [Fact]
         public void Spectrum_LoadShowsTheAnalyzerPageThenSendsTheRemovalScript()
         {
             StartDevices();
