@@ -270,7 +270,7 @@ namespace SpectrumMonitor
             "document.querySelector('.side_bar').remove();" +
             "document.querySelector('.page-headerdsf').remove();" +
             "document.querySelector('.exten_function').remove();" +
-            "document.querySelector('.control_panl panl_bottom').remove();";
+            "document.querySelector('.control_panl.panl_bottom').remove();";
 
             chromiumWebBrowser1.GetMainFrame().ExecuteJavaScriptAsync(script);
         }
@@ -290,7 +290,7 @@ namespace SpectrumMonitor
 
         private void btnLoadSpectrum_Click(object sender, EventArgs e)
         {
-            chromiumWebBrowser1.LoadUrl("http://10.0.0.229/Instrument/novnc/vnc_auto.php");
+            chromiumWebBrowser1.LoadUrl("http://" + txtSpectrumIP.Text + "/Instrument/novnc/vnc_auto.php");
         }
 
         private void txtURL_KeyDown(object sender, KeyEventArgs e)
