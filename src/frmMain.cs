@@ -43,8 +43,7 @@ namespace SpectrumMonitor
             // thread, Invoke blocks until the UI thread has run it.
             if (InvokeRequired)
             {
-                RefreshDeviceValuesCallback d = new RefreshDeviceValuesCallback(RefreshDeviceValues);
-                Invoke(d);
+                Invoke(new RefreshDeviceValuesCallback(RefreshDeviceValues));
             }
             else
             {
@@ -121,11 +120,11 @@ namespace SpectrumMonitor
 
                 if (_stream.CanRead)
                 {
-                    _stream.Read(byteArrayToRead, 0, 100);
+                    _stream.Read(byteArrayToRead, 0, byteArrayToRead.Length);
                 }
                 return byteArrayToRead;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 // On any failure, including a null _stream before the ACU is started, a fixed
                 // six-byte reply is returned instead of throwing. It contains no comma, so neither
@@ -176,7 +175,7 @@ namespace SpectrumMonitor
             }
             catch (Exception ex)
             {
-                BeginInvoke(new Action(() => WriteMessage(ex.Message.ToString())));
+                BeginInvoke(new Action(() => WriteMessage(ex.Message)));
             }
         }
 
