@@ -193,13 +193,13 @@ namespace SpectrumMonitor
 
         private bool IpExists(string ip)
         {
-            Ping x = new();
+            Ping ping = new();
             const int timeout = 500;
             // Any status other than Success, a timeout included, counts as unreachable, and so
             // does an address that cannot be resolved; this blocks for up to 500 ms.
             try
             {
-                PingReply reply = x.Send(ip, timeout);
+                PingReply reply = ping.Send(ip, timeout);
                 if (reply.Status == IPStatus.Success)
                     return true;
             }
